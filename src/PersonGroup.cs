@@ -1,0 +1,6 @@
+namespace CCCD
+{
+    class PersonGroup
+    {
+    }
+}
