@@ -11,7 +11,7 @@ namespace CCCD
         /// Opens the card whose CCCD is the one argument, or a new card holding that number.
         /// </summary>
         [STAThread]
-        static void Main(string[] args)
+        internal static void Main(string[] args)
         {
             CreateTables();
             string cccd = args.Length > 0 ? args[0] : null;
