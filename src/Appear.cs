@@ -39,13 +39,12 @@ namespace CCCD
         }
         public string[] ToArray()
         {
-            // hh is the 12-hour clock with no AM/PM marker, so 14:05 shows as 02:05. The trailing
-            // null leaves an empty last cell.
+            // The trailing null leaves an empty last cell.
             return new string[] {
                 id.ToString(),
                 CCCD,
                 fullName,
-                timeAppear.ToString("dd/MM/yyyy hh:mm:ss"),
+                timeAppear.ToString("dd/MM/yyyy HH:mm:ss"),
                 reason,
                 null
             };

@@ -81,7 +81,16 @@ namespace CCCD
             sTable = sDS.Tables[0];
             if (sTable.Rows.Count == 0) return null;
             var aRow = sTable.Rows[0];
-            return new Appear();
+            return new Appear()
+            {
+                id = int.Parse(aRow["AppearID"].ToString()),
+                CCCD = aRow["CCCD"].ToString(),
+                fullName = aRow["fullName"].ToString(),
+                timeAppear = DateTime.Parse(aRow["timeAppear"].ToString()),
+                imageFront = aRow["imageFront"].ToString(),
+                imageBack = aRow["imageBack"].ToString(),
+                reason = aRow["reason"].ToString()
+            };
         }
     }
 }

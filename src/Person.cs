@@ -19,7 +19,7 @@ namespace CCCD
         /// Builds a record from a server document. GetValue on an absent key returns null, so every
         /// field read with ToString here must be present or this throws.
         /// </summary>
-        public Person(JObject obj) {
+        public Person(JObject obj) : this() {
             this.pk = obj.SelectToken("_id.$oid").ToString();
             this.CCCD = obj.GetValue("cmnd").ToString();
             // Both card fields are filled from the same "cmnd" value.
@@ -79,12 +79,11 @@ namespace CCCD
             TGMTcs.TGMTsqlite.GetInstance().ExecuteNonQuery(sql);
         }
         /// <summary>
-        /// Row for display; "hh" is the 12-hour clock with no AM/PM marker, so 13:00 and 01:00 show
-        /// alike.
+        /// Row for display, with times on the 24-hour clock.
         /// </summary>
         public string[] ToArray() {
-            return new string[] {this.id.ToString(), this.CCCD, this.CMND, this.fullName, this.birthday.ToString("dd/MM/yyyy hh:mm:ss"),
-                                 this.gender, this.address, this.issueDate.ToString("dd/MM/yyyy hh:mm:ss"), this.count.ToString() };
+            return new string[] {this.id.ToString(), this.CCCD, this.CMND, this.fullName, this.birthday.ToString("dd/MM/yyyy HH:mm:ss"),
+                                 this.gender, this.address, this.issueDate.ToString("dd/MM/yyyy HH:mm:ss"), this.count.ToString() };
         }
         public int id { get; set; }
         public string pk { get; set; }

@@ -27,6 +27,8 @@ namespace CCCD
         }
         public void AddPerson()
         {
+            m_personIdx++;
+            UpdatePersonID(m_personIdx);
         }
         void UpdatePerson(string personID)
         {
