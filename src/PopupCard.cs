@@ -100,7 +100,7 @@ namespace CCCD
             else if (m_card.gender == "Nữ")
                 rd_female.Checked = true;
             else
-                rd_male.Checked = false;
+                rd_unknown.Checked = true;
             txt_Nationality.Text = m_card.nationality;
             txt_placeOfOrigin.Text = m_card.placeOfOrigin;
             txt_placeOfResidence.Text = m_card.placeOfResidence;            
