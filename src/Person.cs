@@ -25,16 +25,16 @@ namespace CCCD
             // Both card fields are filled from the same "cmnd" value.
             this.CMND = obj.GetValue("cmnd").ToString();
             this.fullName = obj.GetValue("fullName").ToString();
-            JToken jToken;
+            JToken birthdayToken;
             // A missing birthday leaves DateTime.MinValue, which Save then writes as year 0001.
-            if (obj.TryGetValue("birthday", out jToken) && jToken != null)
+            if (obj.TryGetValue("birthday", out birthdayToken) && birthdayToken != null)
             {
                 this.birthday = this.ChangeStringToDate(obj.SelectToken("birthday.$date").ToString());
             }
             this.gender = obj.GetValue("gender").ToString();
             this.address = obj.GetValue("address").ToString();
-            JToken jToken1;
-            if (obj.TryGetValue("issuedDate", out jToken1) && jToken1 != null)
+            JToken issuedDateToken;
+            if (obj.TryGetValue("issuedDate", out issuedDateToken) && issuedDateToken != null)
             {
                 this.issueDate = this.ChangeStringToDate(obj.SelectToken("issuedDate.$date").ToString());
             }
@@ -43,8 +43,7 @@ namespace CCCD
         }
         public DateTime ChangeStringToDate(string dateString) {
             // The $date value is epoch milliseconds; 86400000 becomes 1970-01-02 00:00:00 UTC.
-            DateTime time = DateTimeOffset.FromUnixTimeMilliseconds(((JToken)dateString).Value<long>()).UtcDateTime;
-            return time;
+            return DateTimeOffset.FromUnixTimeMilliseconds(((JToken)dateString).Value<long>()).UtcDateTime;
         }
         /// <summary>
         /// Doubles single quotes so values can sit inside the quoted SQL literals built below; null
