@@ -137,8 +137,8 @@ namespace CCCD
             m_card.nationality = txt_Nationality.Text;
             m_card.dateOfExpiry = txt_ExpiredDate.Text;
 
-            m_card.phone = txt_phone.Text.ToString();
-            m_card.note = txt_note.Text.ToString();            
+            m_card.phone = txt_phone.Text;
+            m_card.note = txt_note.Text;            
             // Save runs only after every field is copied, so the stored record gets all the edits
             // together.
             m_card.Save();
