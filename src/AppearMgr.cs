@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Data;
 
 using TGMTcs;
@@ -53,7 +52,7 @@ namespace CCCD
             string sSQL;
             System.Data.DataSet sDS;
             System.Data.DataTable sTable;
-            sSQL = string.Format("select AppearID from User where email='admin'");
+            sSQL = "select AppearID from User where email='admin'";
             sDS = TGMTsqlite.GetInstance().LoadData(sSQL);
             if (sDS == null) return 0;
             sTable = sDS.Tables[0];

@@ -50,7 +50,7 @@ namespace CCCD
         /// </summary>
         public int GetPersonIdx()
         {
-            string sql = string.Format("select personID from User where email='admin'");
+            string sql = "select personID from User where email='admin'";
             DataSet ds = TGMTcs.TGMTsqlite.GetInstance().LoadData(sql);
             if (ds == null) return 0;
             DataTable dt = ds.Tables[0];
